@@ -31,25 +31,25 @@ public static class GlobalVariables
   }
 
   /// <summary>
-  /// newValue is the stored field; returns true only when it changes, so equal or repeated-null
+  /// storedValue is the stored field; returns true only when it changes, so equal or repeated-null
   /// assignments raise no notice.
   /// </summary>
-  internal static bool SetIfChanged<T>(T value, ref T newValue)
+  internal static bool SetIfChanged<T>(T value, ref T storedValue)
   {
-    if (value == null && newValue == null)
+    if (value == null && storedValue == null)
     {
       return false;
     }
 
-    if (value == null && newValue != null)
+    if (value == null && storedValue != null)
     {
-      newValue = default(T);
+      storedValue = default(T);
       return true;
     }
 
-    if (!value.Equals(newValue))
+    if (!value.Equals(storedValue))
     {
-      newValue = value;
+      storedValue = value;
       return true;
     }
 
